@@ -20,8 +20,8 @@ public enum EDravotraTool
   [Description("ConsTruk")]
   ConsTruk,
   /// <summary>
-  /// Members above get implicit values 0 to 6. Moving or inserting one renumbers them. 7 to 9 and
-  /// 12 are unused.
+  /// Members above get implicit values 0 to 6. Moving or inserting one renumbers them. Kizeo and
+  /// SharingAccess take 7 and 8; 9 and 12 are unused.
   /// </summary>
   [Description("CreSus")]
   CreSus = 10,
@@ -40,4 +40,8 @@ public enum EDravotraTool
   NoTool = 16,
   [Description("ChroNos")]
   ChroNos = 17,
+  [Description("Kizeo")]
+  Kizeo = 7,
+  [Description("Sharing Access")]
+  SharingAccess = 8,
 }

@@ -8,3 +8,11 @@ public interface IAgencySpecifiedEntity
   // ReSharper disable once InconsistentNaming
   string IdAgence { get; set; }
 }
+
+/// <summary>
+/// Same as <see cref="IAgencySpecifiedEntity"/>, under the name the entities and the agency-level
+/// check use.
+/// </summary>
+public interface IAgencySpecificEntity : IAgencySpecifiedEntity
+{
+}

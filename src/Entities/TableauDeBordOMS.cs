@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using Dravotra.Utilisateurs.Models.AttributeBasedClaimRegistration;
 using Microsoft.EntityFrameworkCore;
 using Nabu.Data.Models;
 

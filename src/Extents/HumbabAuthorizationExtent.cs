@@ -4,7 +4,6 @@ using Dravotra.Utilisateurs.Models.Entities;
 using Humbaba.Authorization;
 using Humbaba.Authorization.Services;
 using Nabu.Data;
-using Nabu.Data.Extents;
 using Nabu.Data.Models;
 
 namespace Dravotra.Utilisateurs.Models.Extents;

@@ -29,7 +29,7 @@ public static class DravotraRoleFactory<T> where T : AbstractDravotraRole, new()
 
 public static class DravotraRoleFactory
 {
-    public static AbstractDravotraRole MakeRole(string roleFullName, string roleIdentityValue)
+    public static AbstractDravotraRole MakeRole(string roleFullName, string roleIdentityValue = null!)
     {
         // The lookup searches only the assembly defining AbstractDravotraRole. An unknown name
         // yields null, and MakeGenericType then throws.

@@ -1,6 +1,4 @@
-using Dravotra.Utilisateurs.Models.AnnuaireFurets;
 using Dravotra.Utilisateurs.Models.Entities;
-using static Dravotra.Utilisateurs.Models.Constantes;
 
 namespace Dravotra.Utilisateurs.Models.Dto.Annuaire;
 

@@ -53,7 +53,7 @@ public class UserAnnuaire: UserAgenceAnnuaire, ISelectMapper<User, UserAnnuaire>
                 Poste = u.Poste != null ? u.Poste.Name : "",
                 CanBeDeleted = false,
                 Enabled = u.UserAgenceLinks.FirstOrDefault(l => l.IdAgence == u.IdAgencePrincipale) != null ? u.UserAgenceLinks.FirstOrDefault(l => l.IdAgence == u.IdAgencePrincipale).Enabled : false,
-                RoleFullNames = u.Roles.Where(r => r.RoleIdentityValue == u.IdAgencePrincipale && r.Tool != EToolType.SharingAccess).Select(r => r.RoleFullName).ToList(),
+                RoleFullNames = u.Roles.Where(r => r.RoleIdentityValue == u.IdAgencePrincipale && r.Tool != EDravotraTool.SharingAccess).Select(r => r.RoleFullName).ToList(),
                 IsROC = u.Roles.Any(r => r.RoleFullName == new RRocPortail().IdentityName),
                 AgencesSecondairesData = u.UserAgenceLinks.Where(l => l.IdAgence != u.IdAgencePrincipale && l.Enabled == true).Select(link => new UserAgenceAnnuaire
                 {

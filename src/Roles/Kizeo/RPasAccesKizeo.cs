@@ -1,5 +1,4 @@
 using Dravotra.Utilisateurs.Models.Entities;
-using Dravotra.Utilisateurs.Models.Resources;
 using Humbaba.Authorization;
 
 namespace Dravotra.Utilisateurs.Models.Roles.Kizeo;

@@ -1,6 +1,5 @@
 using Dravotra.Utilisateurs.Models.Attributes;
 using Dravotra.Utilisateurs.Models.Entities;
-using Dravotra.Utilisateurs.Models.Resources;
 using Humbaba.Authorization;
 
 namespace Dravotra.Utilisateurs.Models.Roles.Kizeo;

@@ -1,7 +1,7 @@
 using Dravotra.Utilisateurs.Models.Attributes;
 using Dravotra.Utilisateurs.Models.Entities;
 using Dravotra.Utilisateurs.Models.Rights;
-using Dravotra.Utilisateurs.Models.Rights.CommunsRights;
+using static Dravotra.Utilisateurs.Models.Rights.CommunsRights;
 using Humbaba.Authorization;
 
 namespace Dravotra.Utilisateurs.Models.Roles.SoPlanning;
