@@ -131,17 +131,17 @@ public class ExportExcelAnnuaireData
         string? roleReports = user.Roles.FirstOrDefault(r => r.Tool == EDravotraTool.Reports && r.RoleIdentityValue == link.IdAgence)?.RoleFullName;
         string? roleQhse = user.Roles.FirstOrDefault(r => r.Tool == EDravotraTool.QHSE && r.RoleIdentityValue == link.IdAgence)?.RoleFullName;
 
-        // A null role name is still passed to the factory; its DisplayName fills the cell.
-        RolePortail = DravotraRoleFactory.MakeRole(rolePortail).DisplayName;
-        RoleLogik = DravotraRoleFactory.MakeRole(roleLogik).DisplayName;
-        RoleWoostok = DravotraRoleFactory.MakeRole(roleWoostok).DisplayName;
-        RoleCarloss = DravotraRoleFactory.MakeRole(roleCarloss).DisplayName;
-        RoleOms = DravotraRoleFactory.MakeRole(roleOms).DisplayName;
-        RoleSoplanning = DravotraRoleFactory.MakeRole(roleSoplanning).DisplayName;
-        RoleConstruk = DravotraRoleFactory.MakeRole(roleConstruk).DisplayName;
-        RoleCresus = DravotraRoleFactory.MakeRole(roleCresus).DisplayName;
-        RoleReports = DravotraRoleFactory.MakeRole(roleReports).DisplayName;
-        RoleQhse = DravotraRoleFactory.MakeRole(roleQhse).DisplayName;
+        // A null role name leaves the cell empty (null); otherwise the role's DisplayName fills it.
+        RolePortail = rolePortail is null ? null : DravotraRoleFactory.MakeRole(rolePortail).DisplayName;
+        RoleLogik = roleLogik is null ? null : DravotraRoleFactory.MakeRole(roleLogik).DisplayName;
+        RoleWoostok = roleWoostok is null ? null : DravotraRoleFactory.MakeRole(roleWoostok).DisplayName;
+        RoleCarloss = roleCarloss is null ? null : DravotraRoleFactory.MakeRole(roleCarloss).DisplayName;
+        RoleOms = roleOms is null ? null : DravotraRoleFactory.MakeRole(roleOms).DisplayName;
+        RoleSoplanning = roleSoplanning is null ? null : DravotraRoleFactory.MakeRole(roleSoplanning).DisplayName;
+        RoleConstruk = roleConstruk is null ? null : DravotraRoleFactory.MakeRole(roleConstruk).DisplayName;
+        RoleCresus = roleCresus is null ? null : DravotraRoleFactory.MakeRole(roleCresus).DisplayName;
+        RoleReports = roleReports is null ? null : DravotraRoleFactory.MakeRole(roleReports).DisplayName;
+        RoleQhse = roleQhse is null ? null : DravotraRoleFactory.MakeRole(roleQhse).DisplayName;
 
         StringBuilder sb = new StringBuilder();
         // Kizeo roles do not depend on the agency, so every row of the user lists them all, one
