@@ -4,6 +4,8 @@ using Nabu.Data.Models;
 
 namespace Dravotra.Utilisateurs.Models.Entities;
 
+#nullable disable
+
 [Table("botInfos",Schema="public")]
 public class BotInfo : Entity {
 

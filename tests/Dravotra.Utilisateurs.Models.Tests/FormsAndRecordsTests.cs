@@ -7,6 +7,7 @@ using Dravotra.Utilisateurs.Models.Dto.GestionRoleDravotra;
 using Dravotra.Utilisateurs.Models.Dto.OMS;
 using Dravotra.Utilisateurs.Models.Entities;
 using Gelf.Extensions.Logging;
+using Microsoft.EntityFrameworkCore;
 
 namespace Dravotra.Utilisateurs.Models.Tests;
 
@@ -122,20 +123,46 @@ public class FormsAndRecordsTests
     }
 
     // Job 15
-    [Fact]
-    public void A_bots_state_is_read_and_written_back()
+    private class BotContext(string name) : DbContext
     {
-        var bot = new BotInfo { BotIdentifier = "sync", IsActive = false, FailCount = 2, MaxRelance = 3, ExceptionDetails = "boom", MetaDataJson = "{}", LastSucces = new DateTime(2026, 1, 1) };
+        public DbSet<BotInfo> Bots => Set<BotInfo>();
+        protected override void OnConfiguring(DbContextOptionsBuilder options) => options.UseInMemoryDatabase(name);
+    }
 
-        BotInfoData data = new BotInfoData().Mapper.Compile()(bot);
-        Assert.Equal(("sync", false, 2, 3, "boom"), (data.BotIdentifier, data.IsActive, data.FailCount, data.MaxRelance, data.ExceptionDetails));
+    [Fact]
+    public void A_bots_state_is_stored_read_and_written_back()
+    {
+        string name = Guid.NewGuid().ToString();
+        using (var db = new BotContext(name))
+        {
+            db.Bots.Add(new BotInfo { Id = "B1", BotIdentifier = "sync" });
+            db.SaveChanges();
+            BotInfo bot = db.Bots.Single();
+            bot.IsActive = false;
+            bot.FailCount = 2;
+            bot.ExceptionDetails = "boom";
+            bot.MetaDataJson = "{}";
+            bot.LastSucces = new DateTime(2026, 1, 1);
+            db.SaveChanges();
+        }
+        using (var db = new BotContext(name))
+        {
+            BotInfoData data = db.Bots.Select(new BotInfoData().Mapper).Single();
+            Assert.Equal(("sync", false, 2, 1, "boom"), (data.BotIdentifier, data.IsActive, data.FailCount, data.MaxRelance, data.ExceptionDetails));
 
-        data.FailCount = 0;
-        data.IsActive = true;
-        data.WaitingTime = TimeSpan.FromMinutes(1);
-        data.Map(bot);
-        Assert.Equal((0, true, TimeSpan.FromMinutes(1)), (bot.FailCount, bot.IsActive, bot.WaitingTime));
-        Assert.Equal(("{}", new DateTime(2026, 1, 1)), (bot.MetaDataJson, bot.LastSucces));
+            data.FailCount = 0;
+            data.IsActive = true;
+            data.ExceptionDetails = null!;
+            data.WaitingTime = TimeSpan.FromMinutes(1);
+            data.Map(db.Bots.Single());
+            db.SaveChanges();
+        }
+        using (var db = new BotContext(name))
+        {
+            BotInfo bot = db.Bots.Single();
+            Assert.Equal((0, true, TimeSpan.FromMinutes(1), (string?)null), (bot.FailCount, bot.IsActive, bot.WaitingTime, bot.ExceptionDetails));
+            Assert.Equal(("{}", new DateTime(2026, 1, 1)), (bot.MetaDataJson, bot.LastSucces));
+        }
     }
 
     // Job 16
