@@ -132,16 +132,17 @@ public class ExportExcelAnnuaireData
         string? roleQhse = user.Roles.FirstOrDefault(r => r.Tool == EDravotraTool.QHSE && r.RoleIdentityValue == link.IdAgence)?.RoleFullName;
 
         // A null role name leaves the cell empty (null); otherwise the role's DisplayName fills it.
-        RolePortail = rolePortail is null ? null : DravotraRoleFactory.MakeRole(rolePortail).DisplayName;
-        RoleLogik = roleLogik is null ? null : DravotraRoleFactory.MakeRole(roleLogik).DisplayName;
-        RoleWoostok = roleWoostok is null ? null : DravotraRoleFactory.MakeRole(roleWoostok).DisplayName;
-        RoleCarloss = roleCarloss is null ? null : DravotraRoleFactory.MakeRole(roleCarloss).DisplayName;
-        RoleOms = roleOms is null ? null : DravotraRoleFactory.MakeRole(roleOms).DisplayName;
-        RoleSoplanning = roleSoplanning is null ? null : DravotraRoleFactory.MakeRole(roleSoplanning).DisplayName;
-        RoleConstruk = roleConstruk is null ? null : DravotraRoleFactory.MakeRole(roleConstruk).DisplayName;
-        RoleCresus = roleCresus is null ? null : DravotraRoleFactory.MakeRole(roleCresus).DisplayName;
-        RoleReports = roleReports is null ? null : DravotraRoleFactory.MakeRole(roleReports).DisplayName;
-        RoleQhse = roleQhse is null ? null : DravotraRoleFactory.MakeRole(roleQhse).DisplayName;
+        static string? DisplayName(string? roleFullName) => roleFullName is null ? null : DravotraRoleFactory.MakeRole(roleFullName).DisplayName;
+        RolePortail = DisplayName(rolePortail);
+        RoleLogik = DisplayName(roleLogik);
+        RoleWoostok = DisplayName(roleWoostok);
+        RoleCarloss = DisplayName(roleCarloss);
+        RoleOms = DisplayName(roleOms);
+        RoleSoplanning = DisplayName(roleSoplanning);
+        RoleConstruk = DisplayName(roleConstruk);
+        RoleCresus = DisplayName(roleCresus);
+        RoleReports = DisplayName(roleReports);
+        RoleQhse = DisplayName(roleQhse);
 
         StringBuilder sb = new StringBuilder();
         // Kizeo roles do not depend on the agency, so every row of the user lists them all, one
