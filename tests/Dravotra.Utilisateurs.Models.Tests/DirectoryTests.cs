@@ -121,10 +121,12 @@ public class DirectoryTests
 
         filter.Etats = [false];
         filter.Multicritere = "x";
+        filter.AgencePretes = ["A1"];
         filter.ReinitFilters();
         Assert.Equal([true], filter.Etats);
         Assert.Null(filter.Multicritere);
         Assert.Empty(filter.AgencePrincipals);
+        Assert.Empty(filter.AgencePretes);
     }
 
     // Job 7

@@ -50,6 +50,9 @@ public class FormsAndRecordsTests
     public void The_user_form_checks_the_email_and_wants_a_service_or_a_subcontractor()
     {
         Assert.Empty(Errors(ValidUserForm()));
+        EditUserData longDomain = ValidUserForm();
+        longDomain.Email = "jeanne.dupont@dravotra.travel";
+        Assert.Empty(Errors(longDomain));
         foreach (string email in new[] { "jeanne@dravotra", "jeanne dupont@dravotra.fr", "jeanne.dravotra.fr" })
         {
             EditUserData form = ValidUserForm();

@@ -39,6 +39,7 @@ public class AgenceFormData : ISelectMapper<Agence, AgenceFormData>, IResourceAp
   public Expression<System.Func<Agence, AgenceFormData>> Mapper => a => new AgenceFormData
   {
     Id = a.Id,
+    Nom = a.NomBu,
     NumBu = a.NumeroBu,
     NomBu = a.NomBu,
     Directeur = a.Directeur,

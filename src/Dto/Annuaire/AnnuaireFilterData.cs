@@ -292,6 +292,7 @@ public class AnnuaireFilterData : ADataGridFilterData, IFilterData<User>, IResou
         RolesReports = Array.Empty<string>();
         RolesChroNos = Array.Empty<string>();
         AgencePrincipals = Array.Empty<string>();
+        AgencePretes = Array.Empty<string>();
         Services = Array.Empty<string>();
         Postes = Array.Empty<string>();
         TypesContrats = Array.Empty<string>();

@@ -100,7 +100,7 @@ namespace Dravotra.Utilisateurs.Models.Dto.Annuaire
 
         private bool? ControlCommandeEmail()
         {
-            if (!Regex.IsMatch(Email ?? "", @"^[\w-\.]+@([\w-]+\.)+[\w-]{2,4}$"))
+            if (!Regex.IsMatch(Email ?? "", @"^[\w-\.]+@([\w-]+\.)+[\w-]{2,}$"))
                 return null;
             return true;
         }
