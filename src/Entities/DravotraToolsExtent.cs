@@ -18,9 +18,9 @@ public class CommunAttribute : Attribute
 }
 
 /// <summary>
-/// Extentions des DravotraToolsExtent
+/// Extentions de <see cref="EDravotraTool"/>
 /// </summary>
-public static class EDravotraToolExtentssssss
+public static class EDravotraToolExtent
 {
 	/// <summary>
 	/// sais l'argument fournit est commun

@@ -27,8 +27,8 @@ public static class HumbabAuthorizationExtent
 		}
 		// This is null when no entity has this Id. The second check then runs with a null
 		// resource.
-		string respIdAgenc = await dao.SelectFirstOrDefaultAsync<T, string>(t => t.Id == idEntity, t => t.IdAgence);
-		humbabaAuthorizationResult = await authorizationService.AuthorizeAsync<TS>(respIdAgenc, claims);
+		string idAgence = await dao.SelectFirstOrDefaultAsync<T, string>(t => t.Id == idEntity, t => t.IdAgence);
+		humbabaAuthorizationResult = await authorizationService.AuthorizeAsync<TS>(idAgence, claims);
 		return humbabaAuthorizationResult.Succeeded;
 	}
 }

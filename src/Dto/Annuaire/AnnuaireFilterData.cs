@@ -128,15 +128,15 @@ public class AnnuaireFilterData : ADataGridFilterData, IFilterData<User>, IResou
         {
             // Lowercased and trimmed once; each field is lowercased in the query so the match
             // ignores case.
-            string normalizeMusticritere = Multicritere.ToLower().Trim();
+            string normalizedMulticritere = Multicritere.ToLower().Trim();
 
-            Expression<Func<User, bool>> multicriteresC = u => u.Identifiant.ToLower().Contains(normalizeMusticritere)
-                                                             || u.AgencePrincipale.NomBu.ToLower().Contains(normalizeMusticritere)
-                                                             || u.EntrepriseExt.Name.ToLower().Contains(normalizeMusticritere)
-                                                             || u.UserAgenceLinks.FirstOrDefault(l => l.IdAgence == u.IdAgencePrincipale)!.Service.Name.ToLower().Contains(normalizeMusticritere)
-                                                             || u.Nom.ToLower().Contains(normalizeMusticritere)
-                                                             || u.Prenom.ToLower().Contains(normalizeMusticritere)
-                                                             || u.Email.ToLower().Contains(normalizeMusticritere);
+            Expression<Func<User, bool>> multicriteresC = u => u.Identifiant.ToLower().Contains(normalizedMulticritere)
+                                                             || u.AgencePrincipale.NomBu.ToLower().Contains(normalizedMulticritere)
+                                                             || u.EntrepriseExt.Name.ToLower().Contains(normalizedMulticritere)
+                                                             || u.UserAgenceLinks.FirstOrDefault(l => l.IdAgence == u.IdAgencePrincipale)!.Service.Name.ToLower().Contains(normalizedMulticritere)
+                                                             || u.Nom.ToLower().Contains(normalizedMulticritere)
+                                                             || u.Prenom.ToLower().Contains(normalizedMulticritere)
+                                                             || u.Email.ToLower().Contains(normalizedMulticritere);
             expressions.Add(multicriteresC);
         }
 
