@@ -17,9 +17,8 @@ public abstract class AbstractDravotraRight : RightOn<Agence>
     /// </summary>
     public override IHumbabaAuthorize Instantiate()
     {
-        System.Type thisType = GetType();
         return (IHumbabaAuthorize)typeof(DravotraRightFactory<>)
-            .MakeGenericType(thisType)
+            .MakeGenericType(GetType())
             .GetMethod("Instantiate", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
             .Invoke(null, null);
     }
@@ -29,9 +28,8 @@ public abstract class AbstractDravotraRight : RightOn<Agence>
     /// </summary>
     public override IHumbabaAuthorize Instantiate(string sourceValueIdentity)
     {
-        System.Type thisType = GetType();
         return (IHumbabaAuthorize)typeof(DravotraRightFactory<>)
-            .MakeGenericType(thisType)
+            .MakeGenericType(GetType())
             .GetMethod("InstantiateWithIdentityValue", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
             .Invoke(null, [sourceValueIdentity]);
     }

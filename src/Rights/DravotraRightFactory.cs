@@ -36,11 +36,10 @@ public static class DravotraRightFactory
         var t = typeof(AbstractDravotraRight).Assembly.GetType(RightFullName);
         // Any exception raised inside the factory method reaches the caller wrapped in
         // TargetInvocationException.
-        var d = (AbstractDravotraRight)typeof(DravotraRightFactory<>)
+        return (AbstractDravotraRight)typeof(DravotraRightFactory<>)
             .MakeGenericType(t)
             .GetMethod("InstantiateWithIdentityValue", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
             .Invoke(null, [RightIdentityValue]);
-        return d;
     }
 
     /// <summary>

@@ -28,19 +28,17 @@ public abstract class AbstractDravotraRole : RoleOn<Agence>
 
     public override IHumbabaAuthorize Instantiate()
     {
-        var myType = GetType();
         // Goes through the generic factory so the new instance has the runtime subclass type.
         return (IHumbabaAuthorize)typeof(DravotraRoleFactory<>)
-            .MakeGenericType(myType)
+            .MakeGenericType(GetType())
             .GetMethod(nameof(DravotraRoleFactory<>.Instantiate))!
             .Invoke(null, null)!;
     }
 
     public override IHumbabaAuthorize Instantiate(string sourceValueIdentity)
     {
-        var myType = GetType();
         return (IHumbabaAuthorize)typeof(DravotraRoleFactory<>)
-            .MakeGenericType(myType)
+            .MakeGenericType(GetType())
             .GetMethod(nameof(DravotraRoleFactory<>.InstantiateWithIdentityValue))!
             .Invoke(null, [sourceValueIdentity])!;
     }

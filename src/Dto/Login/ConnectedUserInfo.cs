@@ -39,7 +39,7 @@ namespace Dravotra.Utilisateurs.Models.Dto.Login
             AgencePrincipaleName = user.AgencePrincipale.NomBu,
             AgencePrincipaleId = user.IdAgencePrincipale,
             Roles = user.Roles
-                        .Where(r => (int)user.UserType == 1
+                        .Where(r => user.UserType == EUserType.API_USER
                                  || user.UserAgenceLinks.Where(l => l.Enabled).Select(l => l.IdAgence).Contains(r.RoleIdentityValue)
                         )
                         .Select(r => new ConnectedUserRole

@@ -1,6 +1,5 @@
 using Dravotra.Utilisateurs.Models.Attributes;
 using Humbaba.Authorization;
-using System.Linq;
 
 namespace Dravotra.Utilisateurs.Models.Roles.Portail;
 
@@ -28,5 +27,5 @@ public class RRocPortail : RUtilisateurPortail, IRoleNational
     /// Droits du role
     /// </summary>
     protected override Right[] DefaultRights
-        => base.DefaultRights.ToList().ToArray();
+        => base.DefaultRights;
 }
